@@ -576,18 +576,18 @@ namespace melnoTix
 
         private void txtZadano_Leave(object sender, System.EventArgs e)
         {
-            double dblHnota = 0;
+            double dblHodnota = 0;
             try
             {
-                dblHnota = Global.ToDouble(txtZadano.Text);
+                dblHodnota = Global.ToDouble(txtZadano.Text);
             }
             catch
             {
             }
 
-            dblHnota = Global.Zaokrouhleni(dblHnota);
+            dblHodnota = Global.Zaokrouhleni(dblHodnota);
 
-            txtZadano.Text = dblHnota.ToString().Replace(",", ".");
+            txtZadano.Text = dblHodnota.ToString().Replace(",", ".");
 			AktualizovatVysledek();
         }
 
