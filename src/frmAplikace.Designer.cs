@@ -50,7 +50,7 @@ namespace melnoTix
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.imageList = new System.Windows.Forms.ImageList(this.components);
             this.pbLogo = new System.Windows.Forms.PictureBox();
-            this.tbFind = new System.Windows.Forms.ToolBarButton();
+            this.tbPrispendleni = new System.Windows.Forms.ToolBarButton();
             this.tbMain = new System.Windows.Forms.ToolBar();
             ((System.ComponentModel.ISupportInitialize)(this.pbLogo)).BeginInit();
             this.SuspendLayout();
@@ -229,18 +229,18 @@ namespace melnoTix
             this.pbLogo.TabStop = false;
             this.pbLogo.Click += new System.EventHandler(this.pbLogo_Click);
             // 
-            // tbFind
+            // tbPrispendleni
             // 
-            this.tbFind.ImageIndex = 0;
-            this.tbFind.Name = "tbFind";
-            this.tbFind.ToolTipText = "Přišpendlení dialogu";
+            this.tbPrispendleni.ImageIndex = 0;
+            this.tbPrispendleni.Name = "tbPrispendleni";
+            this.tbPrispendleni.ToolTipText = "Přišpendlení dialogu";
             // 
             // tbMain
             // 
             this.tbMain.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
             this.tbMain.AutoSize = false;
             this.tbMain.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
-            this.tbFind});
+            this.tbPrispendleni});
             this.tbMain.Divider = false;
             this.tbMain.Dock = System.Windows.Forms.DockStyle.None;
             this.tbMain.DropDownArrows = true;

@@ -27,7 +27,7 @@ namespace melnoTix
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ImageList imageList;
         private System.Windows.Forms.PictureBox pbLogo;
-        private System.Windows.Forms.ToolBarButton tbFind;
+        private System.Windows.Forms.ToolBarButton tbPrispendleni;
         private System.Windows.Forms.ToolBar tbMain;
 
         public frmAplikace()
@@ -620,12 +620,12 @@ namespace melnoTix
             if( m_bPrispendleno )
             {
                 TopMost = true;
-                tbFind.ImageIndex = 1;
+                tbPrispendleni.ImageIndex = 1;
             }
             else
             {
                 TopMost = false;
-                tbFind.ImageIndex = 0;
+                tbPrispendleni.ImageIndex = 0;
             }
         }
 
