@@ -45,7 +45,7 @@ namespace melnoTix
             this.lblWwwviklan = new System.Windows.Forms.Label();
             this.lblPopis1 = new System.Windows.Forms.Label();
             this.lblPopis2 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
+            this.lblEmail = new System.Windows.Forms.Label();
             this.lvPostup = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.imageList = new System.Windows.Forms.ImageList(this.components);
@@ -174,18 +174,18 @@ namespace melnoTix
             this.lblPopis2.Text = "label4";
             this.lblPopis2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label4
+            // lblEmail
             // 
-            this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label4.ForeColor = System.Drawing.Color.Blue;
-            this.label4.Location = new System.Drawing.Point(42, 128);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(77, 13);
-            this.label4.TabIndex = 19;
-            this.label4.Text = "info@unitcalc.example";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label4.Click += new System.EventHandler(this.label4_Click);
+            this.lblEmail.AutoSize = true;
+            this.lblEmail.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lblEmail.ForeColor = System.Drawing.Color.Blue;
+            this.lblEmail.Location = new System.Drawing.Point(42, 128);
+            this.lblEmail.Name = "lblEmail";
+            this.lblEmail.Size = new System.Drawing.Size(77, 13);
+            this.lblEmail.TabIndex = 19;
+            this.lblEmail.Text = "info@unitcalc.example";
+            this.lblEmail.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblEmail.Click += new System.EventHandler(this.lblEmail_Click);
             // 
             // lvPostup
             // 
@@ -260,7 +260,7 @@ namespace melnoTix
             this.ClientSize = new System.Drawing.Size(452, 166);
             this.Controls.Add(this.tbMain);
             this.Controls.Add(this.lvPostup);
-            this.Controls.Add(this.label4);
+            this.Controls.Add(this.lblEmail);
             this.Controls.Add(this.lblPopis2);
             this.Controls.Add(this.lblPopis1);
             this.Controls.Add(this.pbLogo);

@@ -22,7 +22,7 @@ namespace melnoTix
         private System.Windows.Forms.Label lblWwwviklan;
         private System.Windows.Forms.Label lblPopis1;
         private System.Windows.Forms.Label lblPopis2;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lblEmail;
         private System.Windows.Forms.ListView lvPostup;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ImageList imageList;
@@ -609,7 +609,7 @@ namespace melnoTix
             AktualizovatVysledek();
         }
 
-        private void label4_Click(object sender, System.EventArgs e)
+        private void lblEmail_Click(object sender, System.EventArgs e)
         {
             Global.OtevriSoubor( "mailto:info@unitcalc.example" );
         }

@@ -134,7 +134,7 @@ namespace melnoTix
         [Test]
         public void OdkazyJdouSystemu()
         {
-            foreach (string sPrvek in new string[] { "lblWwwviklan", "pbLogo", "label4" })
+            foreach (string sPrvek in new string[] { "lblWwwviklan", "pbLogo", "lblEmail" })
             {
                 TargetInvocationException e = Assert.Throws<TargetInvocationException>(delegate { Vyvolej(Prvek(sPrvek), "Click", EventArgs.Empty); });
                 Assert.IsInstanceOf<Win32Exception>(e.InnerException, sPrvek);
